@@ -7,7 +7,7 @@ namespace BalloonScheduler.Tests
 {
     public class DateStuffTests
     {
-        //One test for each job of DateStuff. Dates are d/m/yyyy as DateStuff writes them.
+        //One test for each thing DateStuff does. Dates are d/m/yyyy as DateStuff writes them.
 
         [Fact]
         public void DaysBetweenDatesCountsBothEnds()
